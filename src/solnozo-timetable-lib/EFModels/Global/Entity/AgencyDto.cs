@@ -1,0 +1,5 @@
+namespace td_timetable_lib.EFModels.Global.Entity;
+
+public class AgencyDto : Agency
+{
+}
