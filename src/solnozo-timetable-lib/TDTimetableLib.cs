@@ -31,6 +31,13 @@ namespace td_timetable_lib
             _mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
         }
 
+        // Runs the library on any EF Core provider's options
+        public TDTimetableLib(DbContextOptions<GlobalDbContext> options, IMapper mapper)
+        {
+            _options = options;
+            _mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
+        }
+
         // Public method for repositories to create DbContext per operation
         public GlobalDbContext CreateDbContext()
         {
