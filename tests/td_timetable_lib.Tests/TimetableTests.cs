@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using td_timetable_lib.EFModels.Global.Entity;
 using Xunit;
 
@@ -70,6 +71,12 @@ public class TimetableTests
         Assert.Equal(44.47, pairs[0].DistanceMeters, 1.0);
         Assert.Equal(46.55, pairs[1].DistanceMeters, 1.0);
         Assert.Empty(await _net.Lib.Timetable.GetStopTransfers(_net.Lonely.StopId, null, 200));
+
+        using (var db = _net.Lib.CreateDbContext())
+            db.TransportPoint.Where(tp => tp.TransportPointId == _net.Square.TransportPointId)
+                .ExecuteUpdate(s => s.SetProperty(tp => tp.Latitude, (float?)null).SetProperty(tp => tp.Longitude, (float?)null));
+        var withoutStopPoint = await _net.Lib.Timetable.GetStopTransfers(_net.Square.StopId, _net.Agency1.AgencyId, 200);
+        Assert.Equal(new[] { "A-B", "A-C", "B-A", "C-A" }, withoutStopPoint.Select(p => $"{p.Number}-{p.Number2}"));
     }
 
     [Fact]

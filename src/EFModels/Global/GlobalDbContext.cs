@@ -553,10 +553,10 @@ public class GlobalDbContext : DbContext
             entity.Property(e => e.Name3).HasMaxLength(50);
             entity.Property(e => e.UrbanName).HasMaxLength(50);
             entity.Property(e => e.ValidFrom)
-                .HasDefaultValueSql("(((2000)/(1))/(1))")
+                .HasDefaultValueSql("('2000-01-01')")
                 .HasColumnType("smalldatetime");
             entity.Property(e => e.ValidTo)
-                .HasDefaultValueSql("(((2075)/(1))/(1))")
+                .HasDefaultValueSql("('2075-01-01')")
                 .HasColumnType("smalldatetime");
         });
 

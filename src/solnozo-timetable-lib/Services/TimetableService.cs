@@ -145,8 +145,8 @@ public class TimetableService : ITimetableService
 
         // 2️⃣ Referenční bod = první platforma
         Guid? refAgencyId = myPlatformsDto.First().TransportPoint.Parent.AgencyId;
-        double refLat = myPlatformsDto.First().TransportPoint.Parent.Latitude.Value;
-        double refLon = myPlatformsDto.First().TransportPoint.Parent.Longitude.Value;
+        double refLat = myPlatformsDto.First().TransportPoint.Parent.Latitude ?? myPlatformsDto.First().TransportPoint.Latitude ?? 0;
+        double refLon = myPlatformsDto.First().TransportPoint.Parent.Longitude ?? myPlatformsDto.First().TransportPoint.Longitude ?? 0;
 
         // 3️⃣ Načíst všechny platformy v agenturách (mohou patřit kamkoliv)
         var allPlatforms = await _context.Platform
