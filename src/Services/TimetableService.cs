@@ -179,16 +179,14 @@ public class TimetableService : ITimetableService
                 if (from.PlatformId == to.PlatformId) continue; // vynech stejnou platformu
                 if (!(myPlatformsDto.Any(s=>s.PlatformId==from.PlatformId) || myPlatformsDto.Any(s=>s.PlatformId==to.PlatformId))) continue; // at least one param must be from defined stop (myPlatformsDto)
 
-                var fromDto = from;
-                var toDto = to;
                 double distance = TDMath.GetDistanceMeters(from.TransportPoint.Latitude.Value, from.TransportPoint.Longitude.Value, to.TransportPoint.Latitude.Value, to.TransportPoint.Longitude.Value);
 
                 // přidej pár
                 var Transfer = await _context.Transfer.Where(t => t.TransportPoint1Id == from.TransportPointId && t.TransportPoint2Id == to.TransportPointId).FirstOrDefaultAsync();
                 result.Add(new PlatformPairDto
                 {
-                    From = fromDto,
-                    To = toDto,
+                    From = from,
+                    To = to,
                     DistanceMeters = distance,
                     Transfer = Transfer
                 });
